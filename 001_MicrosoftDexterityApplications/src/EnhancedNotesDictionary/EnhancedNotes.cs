@@ -396,6 +396,35 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary {
 			Script.Invoke(arguments);
 		}
 	}
+	public class EnAddNotifiedProcedure {
+		private EnAddNotifiedProcedure() {
+		}
+		private Microsoft.Dexterity.Bridge.Script Script {
+			get {
+				return root.Dictionary.Procedures["EN_AddNotified"];
+			}
+		}
+		private static EnAddNotifiedProcedure instance;
+		internal static EnAddNotifiedProcedure _Instance {
+			get {
+				if (( instance == null )) {
+					instance =  new EnAddNotifiedProcedure();
+				}
+				return instance;
+			}
+		}
+		/// <summary>
+		/// Like the EN_AddNotifiedWin wrapper, but the first argument is a decimal instead of a
+		/// string.
+		/// </summary>
+		public void Invoke(FieldReadOnly<decimal> inParam1, FieldReadOnly<int> inParam2, FieldReadOnly<string> inParam3) {
+			Microsoft.Dexterity.Bridge.Argument[] arguments = new Microsoft.Dexterity.Bridge.Argument[3];
+			arguments[0] =  root.PrimitiveToArgument(inParam1);
+			arguments[1] =  root.PrimitiveToArgument(inParam2);
+			arguments[2] =  root.PrimitiveToArgument(inParam3);
+			Script.Invoke(arguments);
+		}
+	}
 	public class EnAddNotifiedWinProcedure {
 		private EnAddNotifiedWinProcedure() {
 		}
