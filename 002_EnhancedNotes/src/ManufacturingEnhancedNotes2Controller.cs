@@ -141,11 +141,11 @@ namespace EnhancedNotes
 
                 if (NoteIndex.Value < 0)
                 {
-                    AddRecordNote((int)wrapper.Category, e);
+                    AddRecordNote(wrapper.Category, e);
                 }
                 else
                 {
-                    AddWindowNote((int)wrapper.Category, e);
+                    AddWindowNote(wrapper.Category, e);
                 }
 
                 // Reset so that the next attach starts with no index and draws a new one.

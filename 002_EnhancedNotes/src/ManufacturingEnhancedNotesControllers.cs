@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Dexterity.Bridge;
 using Microsoft.Dexterity.Applications;
-using Microsoft.Dexterity.Applications.Manufacturing.DataDictionary;
 using Form = System.Windows.Forms.Form;
 namespace EnhancedNotes
 {

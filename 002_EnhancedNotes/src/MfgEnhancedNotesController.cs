@@ -202,8 +202,8 @@ namespace EnhancedNotes
                 tfc.KeepFiles = false;
 
 
-                // lineSeq starts at 10000 and is passed by ref to the assign function. Whatever
-                // value comes back is the line used for the e-mail, the tasks and the due date.
+                // lineSeq starts at 10000 and is passed out to the assign function, which writes the
+                // saved line there; that line is used for the e-mail, the tasks and the due date.
                 const int LINENUM_FOR_NEW_RECORD_NOTE = 10000;
                 int lineSeq = LINENUM_FOR_NEW_RECORD_NOTE;
 
@@ -219,7 +219,7 @@ namespace EnhancedNotes
                     EnhancedNotesApp.Forms.EnUtilityWindows.Open();
                     EnhancedNotesApp.Forms.EnUtilityWindows.EnUpdateNote.TextField.Value = TextField.Value;
                     // E-mail and tasks are processed only when the assign function returns true.
-                    if (EnhancedNotesApp.Functions.EnAssignNote.Invoke(this.NoteIndex.Value, user, openParms, category, ref lineSeq))
+                    if (EnhancedNotesApp.Functions.EnAssignNote.Invoke(this.NoteIndex.Value, user, openParms, category, out lineSeq))
                     {
                         //send the email, if needed
                         ProcessEmailandTasksForRecordNote(lineSeq, category, cmdDictionaryId, cmdFormId, cmdId, linkTo);
@@ -274,7 +274,7 @@ namespace EnhancedNotes
                     EnhancedNotesApp.Forms.EnUtilityWindows.EnUpdateNote.TextField.Value = TextField.Value;
                     // Window notes are keyed by NoteName rather than by NoteIndex. The zero-index
                     // check above still applies to them.
-                    if (EnhancedNotesApp.Functions.EnAssignNoteWin.Invoke(this.NoteName.Value, user, openParms, category, ref lineSeq))
+                    if (EnhancedNotesApp.Functions.EnAssignNoteWin.Invoke(this.NoteName.Value, user, openParms, category, out lineSeq))
                     {
                         //send the email, if needed
                         ProcessEmailandTasksForWindowNote(lineSeq, category);

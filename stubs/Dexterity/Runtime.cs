@@ -54,6 +54,19 @@ namespace Microsoft.Dexterity.Bridge
             return GetOrAdd(tables, name, () => new List<Dictionary<string, object>>());
         }
 
+        /// <summary>
+        /// The host's part adds a row: column, value, column, value...
+        /// </summary>
+        public static void AddRow(string table, params object[] cells)
+        {
+            Dictionary<string, object> row = new Dictionary<string, object>();
+            for (int i = 0; i < cells.Length; i += 2)
+            {
+                row[(string)cells[i]] = cells[i + 1];
+            }
+            Table(table).Add(row);
+        }
+
         internal static TableBuffer.State Buffer(string table, string form)
         {
             return GetOrAdd(buffers, form + "/" + table, () => new TableBuffer.State());
