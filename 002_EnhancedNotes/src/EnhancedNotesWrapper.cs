@@ -21,12 +21,13 @@ namespace EnhancedNotes
         private readonly CheckBox assignCheckBox = new CheckBox { Name = "assignCheckBox", Text = "Assign to", AutoSize = true };
         private readonly ComboBox assigneeComboBox = new ComboBox { Name = "assigneeComboBox", DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly CheckBox dueDateCheckBox = new CheckBox { Name = "dueDateCheckBox", Text = "Due date", AutoSize = true };
-        private readonly DateTimePicker dueDatePicker = new DateTimePicker { Name = "dueDatePicker", Format = DateTimePickerFormat.Short };
+        private readonly DateTimePicker dueDatePicker = new DateTimePicker { Name = "dueDatePicker", Format = DateTimePickerFormat.Short, Width = 110 };
 
         public EnhancedNotesWrapper(DexWindowType windowType, short productId, short formId, short windowId)
             : base(windowType, productId, formId, windowId)
         {
             Text = Properties.Resources.ApplicationTitle;
+            ClientSize = new System.Drawing.Size(560, 320);
             notesListView.Columns.Add("Date", 80);
             notesListView.Columns.Add("User", 80);
             notesListView.Columns.Add("Category", 90);
