@@ -43,7 +43,7 @@ namespace Microsoft.Dexterity.Bridge
 
         public static Dictionary GetDictionary(string name)
         {
-            return GetOrAdd(dictionaries, name, () => new Dictionary(name));
+            return GetOrAdd(dictionaries, name, () => new Dictionary());
         }
 
         /// <summary>
@@ -125,16 +125,13 @@ namespace Microsoft.Dexterity.Bridge
 
     public class Dictionary
     {
-        internal Dictionary(string name)
+        internal Dictionary()
         {
-            Name = name;
             Forms = new NamedCollection<Form>(form => new Form(form));
             Procedures = new NamedCollection<Script>(script => new Script(script));
             Functions = new NamedCollection<Script>(script => new Script(script));
             Globals = new FieldCollection();
         }
-
-        public string Name { get; private set; }
 
         public NamedCollection<Form> Forms { get; private set; }
 
@@ -150,7 +147,7 @@ namespace Microsoft.Dexterity.Bridge
         internal Form(string name)
         {
             Name = name;
-            Windows = new NamedCollection<Window>(window => new Window(this, window));
+            Windows = new NamedCollection<Window>(window => new Window(this));
             Procedures = new NamedCollection<Script>(script => new Script(script));
             Functions = new NamedCollection<Script>(script => new Script(script));
         }
@@ -202,16 +199,13 @@ namespace Microsoft.Dexterity.Bridge
 
     public class Window
     {
-        internal Window(Form form, string name)
+        internal Window(Form form)
         {
             Form = form;
-            Name = name;
             Fields = new FieldCollection();
         }
 
         public Form Form { get; private set; }
-
-        public string Name { get; private set; }
 
         public FieldCollection Fields { get; private set; }
 
