@@ -54,12 +54,12 @@ namespace EnhancedNotes.Tests
             Host.GetDictionary("EnhancedNotes").Functions["EN_AssignNoteWin"].Body = values =>
             {
                 values[0] = true;
-                values[5] = 16384;
+                values[5] = 49152;
             };
             int line;
 
             Assert.True(EnhancedNotesApp.Functions.EnAssignNoteWin.Invoke("Manufacturing Note", "sa", "", "Quality", out line));
-            Assert.Equal(16384, line);
+            Assert.Equal(49152, line);
         }
 
         [Fact]

@@ -78,6 +78,11 @@ namespace EnhancedNotes.Tests
             Assert.Equal(new object[] { "Check tooling", "Recheck" }, lines.Select(line => line["Text Field"]));
             Assert.All(lines, line => Assert.Equal("Quality", line["Category"]));
             Assert.All(lines, line => Assert.Equal("sa", line["User Name"]));
+
+            Host.Table("MfgNotesNextIndex").Clear();
+            Assert.False(Attach("Third"));
+            Assert.Empty(Host.Table("MfgNotesNextIndex"));
+            Assert.Equal(2, Host.Table("EN_Notes_Extension").Count);
         }
 
         [Fact]
@@ -106,7 +111,7 @@ namespace EnhancedNotes.Tests
             List<string> shown = HostPart.Answer(DialogResult.OK, () => Attach("Check tooling"));
 
             Dictionary<string, object> task = Host.Table("EN_Notes_Task").Single();
-            Assert.Equal(new object[] { -7m, 1, "bob", "Bob", (short)0, (short)0, (short)0, true, new DateTime(1900, 1, 1), (short)1,
+            Assert.Equal(new object[] { -7m, 1, "bob", "Bob", (short)0, (short)0, (short)0, false, new DateTime(1900, 1, 1), (short)1,
                 "Check tooling\r\rAssigned from Manufacturing Note by sa Category: Tooling", 1m }, task.Values);
             Assert.Equal(new[] { "Your task has been assigned to Bob." }, shown);
         }
@@ -241,13 +246,12 @@ namespace EnhancedNotes.Tests
             HostPart.Choose(wrapper, category: "Quality", email: true);
             window.NoteText.Value = text;
             window.IsChanged = true;
-            Manufacturing.Forms.MfgNotes1.IsChanged = true;
 
             Assert.True(window.Window.Close());
 
             Assert.False(wrapper.IsEmailSelected);
             Assert.Equal("", wrapper.Category);
-            Assert.Equal(changed, Manufacturing.Forms.MfgNotes1.IsChanged);
+            Assert.Equal(changed, window.IsChanged);
             Assert.True(wrapper.IsDisposed);
         }
 

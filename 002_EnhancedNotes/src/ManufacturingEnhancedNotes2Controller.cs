@@ -73,7 +73,7 @@ namespace EnhancedNotes
             {
                 // An edited but empty note is marked unchanged, so closing does not prompt to save
                 // blank text.
-                Microsoft.Dexterity.Applications.Manufacturing.Forms.MfgNotes2.IsChanged = false;
+                Microsoft.Dexterity.Applications.Manufacturing.Forms.MfgNotes2.NoteEntry.IsChanged = false;
             }
         }
 
@@ -118,7 +118,13 @@ namespace EnhancedNotes
                     {
                         // Locks the next-index row so that two users cannot take the same number
                         // before it is saved.
-                        Microsoft.Dexterity.Applications.Manufacturing.Tables.MfgNotesNextIndex.ChangeFirst();
+                        if (Microsoft.Dexterity.Applications.Manufacturing.Tables.MfgNotesNextIndex.ChangeFirst() != TableError.NoError)
+                        {
+                            // The row is missing or held by another user, so no number is
+                            // taken and the note is not attached.
+                            e.Cancel = true;
+                            return;
+                        }
                         newIndex = Microsoft.Dexterity.Applications.Manufacturing.Tables.MfgNotesNextIndex.MfgNoteIndex.Value;
 
                         // Held as a negative value to route the save to AddRecordNote; for

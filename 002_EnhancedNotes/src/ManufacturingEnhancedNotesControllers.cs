@@ -90,7 +90,7 @@ namespace EnhancedNotes
 			// a blank note.
 			if( Microsoft.Dexterity.Applications.Manufacturing.Forms.MfgNotes4.NoteEntry.IsChanged && String.IsNullOrEmpty(Microsoft.Dexterity.Applications.Manufacturing.Forms.MfgNotes4.NoteEntry.NoteText.Value) )
 			{
-				Microsoft.Dexterity.Applications.Manufacturing.Forms.MfgNotes4.IsChanged = false;
+				Microsoft.Dexterity.Applications.Manufacturing.Forms.MfgNotes4.NoteEntry.IsChanged = false;
 			}
 		}
 
@@ -131,7 +131,13 @@ namespace EnhancedNotes
 				{
 					try
 					{
-						Microsoft.Dexterity.Applications.Manufacturing.Tables.MfgNotesNextIndex.ChangeFirst();
+						if (Microsoft.Dexterity.Applications.Manufacturing.Tables.MfgNotesNextIndex.ChangeFirst() != TableError.NoError)
+						{
+							// The row is missing or held by another user, so no number is taken and
+							// the note is not attached.
+							e.Cancel = true;
+							return;
+						}
 						decimal nextAvailableIndex = Microsoft.Dexterity.Applications.Manufacturing.Tables.MfgNotesNextIndex.MfgNoteIndex.Value;
 						// A negative NoteIndex marks a record note and a positive or zero one a
 						// window note; the form field keeps the positive index, so index 42 is
@@ -257,7 +263,7 @@ namespace EnhancedNotes
             // a blank note.
             if (Microsoft.Dexterity.Applications.Manufacturing.Forms.MfgNotes5.NoteEntry.IsChanged && String.IsNullOrEmpty(Microsoft.Dexterity.Applications.Manufacturing.Forms.MfgNotes5.NoteEntry.NoteText.Value))
             {
-                Microsoft.Dexterity.Applications.Manufacturing.Forms.MfgNotes5.IsChanged = false;
+                Microsoft.Dexterity.Applications.Manufacturing.Forms.MfgNotes5.NoteEntry.IsChanged = false;
             }
         }
 
@@ -294,7 +300,11 @@ namespace EnhancedNotes
                     {
                         // The next-index row is read, its counter raised by one and saved, then
                         // released in the finally block, the same steps as for MfgNotes4.
-                        Microsoft.Dexterity.Applications.Manufacturing.Tables.MfgNotesNextIndex.ChangeFirst();
+                        if (Microsoft.Dexterity.Applications.Manufacturing.Tables.MfgNotesNextIndex.ChangeFirst() != TableError.NoError)
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
                         decimal nextAvailableIndex = Microsoft.Dexterity.Applications.Manufacturing.Tables.MfgNotesNextIndex.MfgNoteIndex.Value;
                         NoteIndex.Value = nextAvailableIndex * -1;
                         Microsoft.Dexterity.Applications.Manufacturing.Forms.MfgNotes5.NoteEntry.NoteIndex.Value = nextAvailableIndex;

@@ -419,8 +419,9 @@ namespace EnhancedNotes
                     }
 
                 }
-                // The due date is written only when an e-mail was sent or a task was assigned.
-                if ((DueDate > DateTime.MinValue) && (bDisplayMsg))
+                // The due date is written only when one was chosen and an e-mail was sent or a
+                // task was assigned.
+                if ((DueDate > new DateTime(1900, 1, 1)) && (bDisplayMsg))
                 {
                     EnhancedNotesApp.Procedures.EnAddDueDate.Invoke(DueDate, NoteIndex.Value, LineNumber);
                 }
@@ -499,7 +500,7 @@ namespace EnhancedNotes
                     }
 
                 }
-                if ((DueDate > DateTime.MinValue) && (bDisplayMsg))
+                if ((DueDate > new DateTime(1900, 1, 1)) && (bDisplayMsg))
                 {
                     EnhancedNotesApp.Procedures.EnAddDueDateWin.Invoke(DueDate, NoteName.Value, LineNumber);
                 }
@@ -542,10 +543,10 @@ namespace EnhancedNotes
                     , EnhancedNotes.Properties.Resources.AddTaskAssignedCategory, category);
             }
 
-            // The due-date flag is derived from dueDate > DateTime.MinValue, and the date itself
-            // is passed alongside it.
+            // The due-date flag is set when dueDate is past the 1900-01-01 placeholder, and the
+            // date itself is passed alongside it.
             EnhancedNotesApp.Procedures.EnAddTask.Invoke(NoteIndex.Value, lineSeq, user.Id
-                   , user.Name, cmdDictionaryId, cmdFormId, cmdId, (dueDate > DateTime.MinValue), dueDate, linkTo, summary, tasklink);
+                   , user.Name, cmdDictionaryId, cmdFormId, cmdId, (dueDate > new DateTime(1900, 1, 1)), dueDate, linkTo, summary, tasklink);
         }
 
         protected void AddTaskForWindowNote(GPUser user, DateTime dueDate, int lineSeq, string category)
@@ -566,7 +567,7 @@ namespace EnhancedNotes
             // The window-note task is keyed by NoteName; otherwise the arguments match the
             // record-note task.
             EnhancedNotesApp.Procedures.EnAddTaskWin.Invoke(NoteName.Value, lineSeq, user.Id
-                   , user.Name, cmdDictionaryId, cmdFormId, cmdId, (dueDate > DateTime.MinValue), dueDate, linkTo, summary, tasklink);
+                   , user.Name, cmdDictionaryId, cmdFormId, cmdId, (dueDate > new DateTime(1900, 1, 1)), dueDate, linkTo, summary, tasklink);
         }
     }
 }

@@ -465,17 +465,20 @@ namespace Microsoft.Dexterity.Bridge
         Short = 0,
         String = 9,
         Date = 11,
-        Boolean = 20
+        Boolean = 20,
+        Long
     }
 
     public static class FTConverter
     {
-        public static dynamic FromString(FieldType type, string text)
+        public static object FromString(FieldType type, string text)
         {
             switch (type)
             {
                 case FieldType.Short:
                     return short.Parse(text, CultureInfo.InvariantCulture);
+                case FieldType.Long:
+                    return int.Parse(text, CultureInfo.InvariantCulture);
                 case FieldType.Boolean:
                     return bool.Parse(text);
                 case FieldType.Date:
@@ -485,12 +488,12 @@ namespace Microsoft.Dexterity.Bridge
             }
         }
 
-        public static dynamic FromString(int type, string text)
+        public static object FromString(int type, string text)
         {
             return FromString((FieldType)type, text);
         }
 
-        public static dynamic FromString(byte type, string text)
+        public static object FromString(byte type, string text)
         {
             return FromString((FieldType)type, text);
         }

@@ -77,9 +77,9 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary
             // this order or each would read the other's value.
             if ((outParam5.IsAnchored == false))
             {
-                // The script returns a Short, so the result code fits in 16 bits even though it is
-                // exposed as an int.
-                outParam5.Value = ((int)(FTConverter.FromString(FieldType.Short, ret.Pop())));
+                // The script returns a Long, so the result code is read as the 32-bit int it is
+                // exposed as.
+                outParam5.Value = ((int)(FTConverter.FromString(FieldType.Long, ret.Pop())));
             }
             if ((_return.IsAnchored == false))
             {

@@ -74,8 +74,8 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary
             // would mix up the two values.
             if ((outParam5.IsAnchored == false))
             {
-                // The script returns a Short, so the result code is limited to 16 bits.
-                outParam5.Value = ((int)(FTConverter.FromString(FieldType.Short, ret.Pop())));
+                // The script returns a Long, so the result code is read as 32 bits.
+                outParam5.Value = ((int)(FTConverter.FromString(FieldType.Long, ret.Pop())));
             }
             if ((_return.IsAnchored == false))
             {
