@@ -492,11 +492,6 @@ namespace Microsoft.Dexterity.Bridge
         {
             return FromString((FieldType)type, text);
         }
-
-        public static object FromString(byte type, string text)
-        {
-            return FromString((FieldType)type, text);
-        }
     }
 
     public class FormProxy

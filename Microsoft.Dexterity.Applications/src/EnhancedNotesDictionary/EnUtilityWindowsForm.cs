@@ -477,15 +477,15 @@ namespace Microsoft.Dexterity.Applications {
                     // takes the next value only if the skipped fields were not expected on the
                     // stack.
                     if ((inoutParam3.IsAnchored == false)) {
-                        // FTConverter parses the returned text as a type-0 value, which is then
-                        // narrowed to short to match the parameter.
-                        inoutParam3.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(((byte)(0)), result.Pop())));
+                        // FTConverter parses the returned text as a Short value, which is then
+                        // cast to short to match the parameter.
+                        inoutParam3.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, result.Pop())));
                     }
                     if ((inoutParam2.IsAnchored == false)) {
-                        inoutParam2.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(((byte)(0)), result.Pop())));
+                        inoutParam2.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, result.Pop())));
                     }
                     if ((inoutParam1.IsAnchored == false)) {
-                        inoutParam1.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(((byte)(0)), result.Pop())));
+                        inoutParam1.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, result.Pop())));
                     }
                 }
                 
@@ -562,7 +562,7 @@ namespace Microsoft.Dexterity.Applications {
                     if ((result.IsAnchored == false)) {
                         // The single returned value is parsed with FTConverter and narrowed to
                         // short.
-                        result.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(((byte)(0)), outgoing.Pop())));
+                        result.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, outgoing.Pop())));
                     }
                     return ((short)(result));
                 }
@@ -601,7 +601,7 @@ namespace Microsoft.Dexterity.Applications {
                     args[1] = root.PrimitiveToArgument(inParam1);
                     System.Collections.Generic.Stack<string> outgoing = Script.Invoke(args);
                     if ((result.IsAnchored == false)) {
-                        result.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(((byte)(0)), outgoing.Pop())));
+                        result.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, outgoing.Pop())));
                     }
                     return ((short)(result));
                 }
@@ -640,7 +640,7 @@ namespace Microsoft.Dexterity.Applications {
                     args[1] = root.PrimitiveToArgument(inParam1);
                     System.Collections.Generic.Stack<string> outgoing = Script.Invoke(args);
                     if ((result.IsAnchored == false)) {
-                        result.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(((byte)(0)), outgoing.Pop())));
+                        result.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, outgoing.Pop())));
                     }
                     return ((short)(result));
                 }

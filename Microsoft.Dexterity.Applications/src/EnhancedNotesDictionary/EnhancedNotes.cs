@@ -79,13 +79,13 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary {
 				// Results come back on a stack, so they are popped in reverse order: the last
 				// in/out argument first, then the second, then the first. Reordering these three
 				// blocks would assign each value to the wrong parameter.
-				inoutParam3.Value =  (short)Microsoft.Dexterity.Bridge.FTConverter.FromString(0, stack.Pop());
+				inoutParam3.Value =  (short)Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, stack.Pop());
 			}
 			if (( inoutParam2.IsAnchored == false )) {
-				inoutParam2.Value =  (short)Microsoft.Dexterity.Bridge.FTConverter.FromString(0, stack.Pop());
+				inoutParam2.Value =  (short)Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, stack.Pop());
 			}
 			if (( inoutParam1.IsAnchored == false )) {
-				inoutParam1.Value =  (short)Microsoft.Dexterity.Bridge.FTConverter.FromString(0, stack.Pop());
+				inoutParam1.Value =  (short)Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, stack.Pop());
 			}
 		}
 		/// <summary>
@@ -604,7 +604,7 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary {
 			// The result is popped only when the return field is not anchored; otherwise the field
 			// itself is returned as it stands.
 			if (( returnValue.IsAnchored == false )) {
-				returnValue.Value =  (bool)Microsoft.Dexterity.Bridge.FTConverter.FromString(20, stack.Pop());
+				returnValue.Value =  (bool)Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Boolean, stack.Pop());
 			}
 			return returnValue;
 		}
@@ -666,7 +666,7 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary {
 			arguments[0] =  root.PrimitiveToArgument(returnValue);
 			var stack = Script.Invoke(arguments);
 			if (( returnValue.IsAnchored == false )) {
-				returnValue.Value =  (bool)Microsoft.Dexterity.Bridge.FTConverter.FromString(20, stack.Pop());
+				returnValue.Value =  (bool)Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Boolean, stack.Pop());
 			}
 			return returnValue;
 		}
@@ -706,7 +706,7 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary {
 			var stack = Script.Invoke(arguments);
 			// The result is read back only when the return field is not anchored.
 			if (( returnValue.IsAnchored == false )) {
-				returnValue.Value =  (bool)Microsoft.Dexterity.Bridge.FTConverter.FromString(20, stack.Pop());
+				returnValue.Value =  (bool)Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Boolean, stack.Pop());
 			}
 			return returnValue;
 		}
