@@ -229,7 +229,7 @@ namespace EnhancedNotes
                 catch (ApplicationException ex)
                 {
                     MessageBox.Show(string.Format(CultureInfo.CurrentCulture, EnhancedNotes.Properties.Resources.UnexpectedException, ex.Message, ex.StackTrace)
-                        , EnhancedNotes.Properties.Resources.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, UtilityFunctions.GetRightToLeftMessageBoxOption((Control)null));
+                        , EnhancedNotes.Properties.Resources.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, UtilityFunctions.GetRightToLeftMessageBoxOption(null));
                 }
             }
         }
@@ -284,7 +284,7 @@ namespace EnhancedNotes
                 catch (ApplicationException ex)
                 {
                     MessageBox.Show(string.Format(CultureInfo.CurrentCulture, EnhancedNotes.Properties.Resources.UnexpectedException, ex.Message, ex.StackTrace)
-                        , EnhancedNotes.Properties.Resources.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, UtilityFunctions.GetRightToLeftMessageBoxOption((Control)null));
+                        , EnhancedNotes.Properties.Resources.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, UtilityFunctions.GetRightToLeftMessageBoxOption(null));
                 }
             }
         }
@@ -352,14 +352,12 @@ namespace EnhancedNotes
             try
             {
                 string Subject = EnhancedNotes.Properties.Resources.EnhancedNoteController_Subject;
-                string TaskSummary = EnhancedNotes.Properties.Resources.EnhancedNoteController_TaskSummary;
                 bool bDisplayMsg = false;
                 DateTime DueDate = new DateTime(1900, 1, 1, 0, 0, 0);
                 
                 // The subject is the resource text followed directly by the note name. If the
                 // resource is "Note: " and the name is "Routing", the subject is "Note: Routing".
-                Subject = Subject + (string)(NoteName);
-                TaskSummary = TaskSummary + (string)(NoteName);
+                Subject = Subject + NoteName.Value;
 
                 if (wrapper.IsDueDateSelected)
                 {
@@ -405,7 +403,7 @@ namespace EnhancedNotes
                         }
                         // The assignment text is appended to any e-mail message, so both can
                         // appear in one message box.
-                        displayMsg = displayMsg + string.Format(CultureInfo.CurrentCulture, EnhancedNotes.Properties.Resources.EnhancedNoteController_YourTaskHasBeenAssignedToRole, ((GPUser)role).Name);
+                        displayMsg = displayMsg + string.Format(CultureInfo.CurrentCulture, EnhancedNotes.Properties.Resources.EnhancedNoteController_YourTaskHasBeenAssignedToRole, role.Name);
                         bDisplayMsg = true;
                     }
                     else
@@ -427,12 +425,12 @@ namespace EnhancedNotes
                 }
                 // Trim keeps a whitespace-only message from showing an empty box.
                 if (!string.IsNullOrEmpty(displayMsg.Trim()))
-                    MessageBox.Show(displayMsg, EnhancedNotes.Properties.Resources.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, UtilityFunctions.GetRightToLeftMessageBoxOption((Control)null));
+                    MessageBox.Show(displayMsg, EnhancedNotes.Properties.Resources.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, UtilityFunctions.GetRightToLeftMessageBoxOption(null));
             }
             catch (ApplicationException ex)
             {
                 MessageBox.Show(string.Format(CultureInfo.CurrentCulture, EnhancedNotes.Properties.Resources.UnexpectedException, ex.Message, ex.StackTrace)
-                    , EnhancedNotes.Properties.Resources.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, UtilityFunctions.GetRightToLeftMessageBoxOption((Control)null));
+                    , EnhancedNotes.Properties.Resources.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, UtilityFunctions.GetRightToLeftMessageBoxOption(null));
             }
         }
 
@@ -443,12 +441,10 @@ namespace EnhancedNotes
             try
             {
                 string Subject = EnhancedNotes.Properties.Resources.EnhancedNoteController_Subject;
-                string TaskSummary = EnhancedNotes.Properties.Resources.EnhancedNoteController_TaskSummary;
                 bool bDisplayMsg = false;
                 DateTime DueDate = new DateTime(1900, 1, 1, 0, 0, 0);
                 
-                Subject = Subject + (string)(NoteName);
-                TaskSummary = TaskSummary + (string)(NoteName);
+                Subject = Subject + NoteName.Value;
 
                 if (wrapper.IsDueDateSelected)
                 {
@@ -486,7 +482,7 @@ namespace EnhancedNotes
                             AddTaskForWindowNote(user, DueDate, LineNumber, Category);
 
                         }
-                        displayMsg = displayMsg + string.Format(CultureInfo.CurrentCulture, EnhancedNotes.Properties.Resources.EnhancedNoteController_YourTaskHasBeenAssignedToRole, ((GPUser)role).Name);
+                        displayMsg = displayMsg + string.Format(CultureInfo.CurrentCulture, EnhancedNotes.Properties.Resources.EnhancedNoteController_YourTaskHasBeenAssignedToRole, role.Name);
                         bDisplayMsg = true;
                     }
                     else
@@ -505,12 +501,12 @@ namespace EnhancedNotes
                     EnhancedNotesApp.Procedures.EnAddDueDateWin.Invoke(DueDate, NoteName.Value, LineNumber);
                 }
                 if (!string.IsNullOrEmpty(displayMsg.Trim()))
-                    MessageBox.Show(displayMsg, EnhancedNotes.Properties.Resources.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, UtilityFunctions.GetRightToLeftMessageBoxOption((Control)null));
+                    MessageBox.Show(displayMsg, EnhancedNotes.Properties.Resources.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, UtilityFunctions.GetRightToLeftMessageBoxOption(null));
             }
             catch (ApplicationException ex)
             {
                 MessageBox.Show(string.Format(CultureInfo.CurrentCulture, EnhancedNotes.Properties.Resources.UnexpectedException, ex.Message, ex.StackTrace)
-                    , EnhancedNotes.Properties.Resources.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, UtilityFunctions.GetRightToLeftMessageBoxOption((Control)null));
+                    , EnhancedNotes.Properties.Resources.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, UtilityFunctions.GetRightToLeftMessageBoxOption(null));
             }
         }
 

@@ -117,15 +117,6 @@ namespace EnhancedNotes.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Task: .
-        /// </summary>
-        internal static string EnhancedNoteController_TaskSummary {
-            get {
-                return ResourceManager.GetString("EnhancedNoteController_TaskSummary", resourceCulture);
-            }
-        }
-        
-        /// <summary>
         ///   Looks up a localized string similar to Your message has been sent. .
         /// </summary>
         internal static string EnhancedNoteController_YourMessageHasBeenSent {

@@ -62,7 +62,7 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary
             // There are six slots: the return value at 0, the four inputs at 1 to 4, and the
             // result code at 5, in the script's parameter order.
             Argument[] args = new Argument[6];
-            Field<bool> _return = ((Field<bool>)(false));
+            Field<bool> _return = false;
             args[0] = root.PrimitiveToArgument(_return);
             args[1] = root.PrimitiveToArgument(inParam1);
             args[2] = root.PrimitiveToArgument(inParam2);
@@ -120,7 +120,7 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary
             Microsoft.Dexterity.Bridge.Field<System.Int32> __outParam5 = 0;
             bool __retret = this.Invoke(__inParam1, __inParam2, __inParam3, __inParam4, ref __outParam5);
             // The Field is converted back to a plain int to fill the out parameter.
-            outParam5 = ((int)(__outParam5));
+            outParam5 = __outParam5;
             return __retret;
         }
     }

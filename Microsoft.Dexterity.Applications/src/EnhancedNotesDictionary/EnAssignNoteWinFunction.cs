@@ -62,7 +62,7 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary
             // Slot 0 holds the return value, slots 1 to 4 hold task name, user or list, ID and
             // company, and slot 5 holds the result code.
             Argument[] args = new Argument[6];
-            Field<bool> _return = ((Field<bool>)(false));
+            Field<bool> _return = false;
             args[0] = root.PrimitiveToArgument(_return);
             args[1] = root.PrimitiveToArgument(inParam1);
             args[2] = root.PrimitiveToArgument(inParam2);
@@ -114,7 +114,7 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary
             // The result code starts at 0 and is copied out after the call returns.
             Microsoft.Dexterity.Bridge.Field<System.Int32> __outParam5 = 0;
             bool __retret = this.Invoke(__inParam1, __inParam2, __inParam3, __inParam4, ref __outParam5);
-            outParam5 = ((int)(__outParam5));
+            outParam5 = __outParam5;
             return __retret;
         }
     }

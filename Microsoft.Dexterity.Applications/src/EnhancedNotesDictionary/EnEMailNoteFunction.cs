@@ -60,7 +60,7 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary
             // Slot 0 is reserved for the return value and the four inputs follow in the script's
             // parameter order; inParam2 must stay in slot 2 even though it has no description.
             Argument[] args = new Argument[5];
-            Field<string> _return = ((Field<string>)((string)(null)));
+            Field<string> _return = (string)null;
             args[0] = root.PrimitiveToArgument(_return);
             args[1] = root.PrimitiveToArgument(inParam1);
             args[2] = root.PrimitiveToArgument(inParam2);

@@ -57,7 +57,7 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary
             // The return value goes in slot 0, followed by the inputs in parameter order; inParam2
             // is a string here, unlike the decimal in EnEMailNoteFunction.
             Argument[] args = new Argument[5];
-            Field<string> _return = ((Field<string>)((string)(null)));
+            Field<string> _return = (string)null;
             args[0] = root.PrimitiveToArgument(_return);
             args[1] = root.PrimitiveToArgument(inParam1);
             args[2] = root.PrimitiveToArgument(inParam2);

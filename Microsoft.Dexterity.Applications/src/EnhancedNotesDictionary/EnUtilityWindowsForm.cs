@@ -500,9 +500,9 @@ namespace Microsoft.Dexterity.Applications {
                     Field<short> arg2Field = inoutParam3;
                     FieldReadOnly<short> arg3Field = inParam4;
                     Invoke(ref arg0Field, ref arg1Field, ref arg2Field, arg3Field);
-                    inoutParam1 = ((short)(arg0Field));
-                    inoutParam2 = ((short)(arg1Field));
-                    inoutParam3 = ((short)(arg2Field));
+                    inoutParam1 = arg0Field;
+                    inoutParam2 = arg1Field;
+                    inoutParam3 = arg2Field;
                 }
             }
             
@@ -555,7 +555,7 @@ namespace Microsoft.Dexterity.Applications {
                     // Two slots: the function's return value comes first, ahead of its single
                     // input parameter.
                     Bridge.Argument[] args = new Bridge.Argument[2];
-                    Bridge.Field<short> result = ((short)(0));
+                    Bridge.Field<short> result = 0;
                     args[0] = root.PrimitiveToArgument(result);
                     args[1] = root.PrimitiveToArgument(inParam1);
                     System.Collections.Generic.Stack<string> outgoing = Script.Invoke(args);
@@ -564,7 +564,7 @@ namespace Microsoft.Dexterity.Applications {
                         // short.
                         result.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, outgoing.Pop())));
                     }
-                    return ((short)(result));
+                    return result;
                 }
             }
             
@@ -596,14 +596,14 @@ namespace Microsoft.Dexterity.Applications {
                 /// </summary>
                 public short Invoke(Bridge.FieldReadOnly<short> inParam1) {
                     Bridge.Argument[] args = new Bridge.Argument[2];
-                    Bridge.Field<short> result = ((short)(0));
+                    Bridge.Field<short> result = 0;
                     args[0] = root.PrimitiveToArgument(result);
                     args[1] = root.PrimitiveToArgument(inParam1);
                     System.Collections.Generic.Stack<string> outgoing = Script.Invoke(args);
                     if ((result.IsAnchored == false)) {
                         result.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, outgoing.Pop())));
                     }
-                    return ((short)(result));
+                    return result;
                 }
             }
             
@@ -635,14 +635,14 @@ namespace Microsoft.Dexterity.Applications {
                 /// </summary>
                 public short Invoke(Bridge.FieldReadOnly<short> inParam1) {
                     Bridge.Argument[] args = new Bridge.Argument[2];
-                    Bridge.Field<short> result = ((short)(0));
+                    Bridge.Field<short> result = 0;
                     args[0] = root.PrimitiveToArgument(result);
                     args[1] = root.PrimitiveToArgument(inParam1);
                     System.Collections.Generic.Stack<string> outgoing = Script.Invoke(args);
                     if ((result.IsAnchored == false)) {
                         result.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, outgoing.Pop())));
                     }
-                    return ((short)(result));
+                    return result;
                 }
             }
             

@@ -47,7 +47,7 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary
         {
             // The script takes no inputs, so the array holds only the return slot.
             Argument[] args = new Argument[1];
-            Field<bool> _return = ((Field<bool>)(false));
+            Field<bool> _return = false;
             args[0] = root.PrimitiveToArgument(_return);
             System.Collections.Generic.Stack<string> ret = this.Script.Invoke(args);
             // The result string is popped and converted only when the return field is not
