@@ -29,7 +29,7 @@ namespace EnhancedNotes
             }
         }
 
-        internal override void doLocalDummyWinPreValidateAfterOriginal(object sender, EventArgs e)
+        internal override void doDisplayExistingRecordValidateAfterOriginal(object sender, EventArgs e)
         {
             // A negative NoteIndex marks a record note and zero or positive a window note; for
             // example, a form index of 42 becomes -42 here, which selects the record branch.

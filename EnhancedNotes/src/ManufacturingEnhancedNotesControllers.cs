@@ -42,7 +42,7 @@ namespace EnhancedNotes
 	
 		#region Controller overriden methods Implementation
 		
-		internal override void doLocalDummyWinPreValidateAfterOriginal(object sender, EventArgs e)
+		internal override void doDisplayExistingRecordValidateAfterOriginal(object sender, EventArgs e)
 		{
 			// The form holds a positive index and this field holds its negation, so a record note
 			// with index 42 comes through as -42 and takes the record-note branch.
@@ -221,7 +221,7 @@ namespace EnhancedNotes
 
         #region Controller overriden methods Implementation
 
-        internal override void doLocalDummyWinPreValidateAfterOriginal(object sender, EventArgs e)
+        internal override void doDisplayExistingRecordValidateAfterOriginal(object sender, EventArgs e)
         {
             // Same sign rule as the MfgNotes4 controller: the form index 42 becomes -42 here and
             // takes the record-note path.

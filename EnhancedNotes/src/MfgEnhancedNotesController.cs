@@ -39,7 +39,7 @@ namespace EnhancedNotes
 
         #region Table Event Handler Methods
 
-        internal abstract void doLocalDummyWinPreValidateAfterOriginal(System.Object sender, System.EventArgs e);
+        internal abstract void doDisplayExistingRecordValidateAfterOriginal(System.Object sender, System.EventArgs e);
 
         internal abstract void doFormNoteCloseBeforeOriginal(System.Object sender, CancelEventArgs e);
 
@@ -79,7 +79,7 @@ namespace EnhancedNotes
             {
                 // Form 22050 triggers on the NoteIndex field's validate event. The other four
                 // forms use IcDisplayExistingRecord instead.
-                Manufacturing.Forms.MfgNotes1.NoteEntry.NoteIndex.ValidateAfterOriginal += new System.EventHandler(LocalDummyWinPreValidateAfterOriginal);
+                Manufacturing.Forms.MfgNotes1.NoteEntry.NoteIndex.ValidateAfterOriginal += new System.EventHandler(DisplayExistingRecordValidateAfterOriginal);
                 Manufacturing.Forms.MfgNotes1.NoteEntry.OkButton.ClickBeforeOriginal += new System.ComponentModel.CancelEventHandler(AttachButtonClickBeforeOriginal);
                 Manufacturing.Forms.MfgNotes1.NoteEntry.CloseBeforeOriginal += new System.ComponentModel.CancelEventHandler(FormNoteCloseBeforeOriginal);
                 Manufacturing.Forms.MfgNotes1.CloseAfterOriginal += new EventHandler(FormNoteCloseAfterOriginal);
@@ -99,7 +99,7 @@ namespace EnhancedNotes
             }
             else if (shortFormId == 22051)
             {
-                Manufacturing.Forms.MfgNotes2.NoteEntry.IcDisplayExistingRecord.ValidateAfterOriginal += new System.EventHandler(LocalDummyWinPreValidateAfterOriginal);
+                Manufacturing.Forms.MfgNotes2.NoteEntry.IcDisplayExistingRecord.ValidateAfterOriginal += new System.EventHandler(DisplayExistingRecordValidateAfterOriginal);
                 Manufacturing.Forms.MfgNotes2.NoteEntry.OkButton.ClickBeforeOriginal += new System.ComponentModel.CancelEventHandler(AttachButtonClickBeforeOriginal);
                 Manufacturing.Forms.MfgNotes2.NoteEntry.CloseBeforeOriginal += new System.ComponentModel.CancelEventHandler(FormNoteCloseBeforeOriginal);
                 Manufacturing.Forms.MfgNotes2.CloseAfterOriginal += new EventHandler(FormNoteCloseAfterOriginal);
@@ -114,7 +114,7 @@ namespace EnhancedNotes
             }
             else if (shortFormId == 22052)
             {
-                Manufacturing.Forms.MfgNotes3.NoteEntry.IcDisplayExistingRecord.ValidateAfterOriginal += new System.EventHandler(LocalDummyWinPreValidateAfterOriginal);
+                Manufacturing.Forms.MfgNotes3.NoteEntry.IcDisplayExistingRecord.ValidateAfterOriginal += new System.EventHandler(DisplayExistingRecordValidateAfterOriginal);
                 Manufacturing.Forms.MfgNotes3.NoteEntry.OkButton.ClickBeforeOriginal += new System.ComponentModel.CancelEventHandler(AttachButtonClickBeforeOriginal);
                 Manufacturing.Forms.MfgNotes3.NoteEntry.CloseBeforeOriginal += new System.ComponentModel.CancelEventHandler(FormNoteCloseBeforeOriginal);
                 Manufacturing.Forms.MfgNotes3.CloseAfterOriginal += new EventHandler(FormNoteCloseAfterOriginal);
@@ -129,7 +129,7 @@ namespace EnhancedNotes
             }
             else if (shortFormId == 22053)
             {
-                Manufacturing.Forms.MfgNotes4.NoteEntry.IcDisplayExistingRecord.ValidateAfterOriginal += new System.EventHandler(LocalDummyWinPreValidateAfterOriginal);
+                Manufacturing.Forms.MfgNotes4.NoteEntry.IcDisplayExistingRecord.ValidateAfterOriginal += new System.EventHandler(DisplayExistingRecordValidateAfterOriginal);
                 Manufacturing.Forms.MfgNotes4.NoteEntry.OkButton.ClickBeforeOriginal += new System.ComponentModel.CancelEventHandler(AttachButtonClickBeforeOriginal);
                 Manufacturing.Forms.MfgNotes4.NoteEntry.CloseBeforeOriginal += new System.ComponentModel.CancelEventHandler(FormNoteCloseBeforeOriginal);
                 Manufacturing.Forms.MfgNotes4.CloseAfterOriginal += new EventHandler(FormNoteCloseAfterOriginal);
@@ -144,7 +144,7 @@ namespace EnhancedNotes
             }
             else if (shortFormId == 22054)
             {
-                Manufacturing.Forms.MfgNotes5.NoteEntry.IcDisplayExistingRecord.ValidateAfterOriginal += new System.EventHandler(LocalDummyWinPreValidateAfterOriginal);
+                Manufacturing.Forms.MfgNotes5.NoteEntry.IcDisplayExistingRecord.ValidateAfterOriginal += new System.EventHandler(DisplayExistingRecordValidateAfterOriginal);
                 Manufacturing.Forms.MfgNotes5.NoteEntry.OkButton.ClickBeforeOriginal += new System.ComponentModel.CancelEventHandler(AttachButtonClickBeforeOriginal);
                 Manufacturing.Forms.MfgNotes5.NoteEntry.CloseBeforeOriginal += new System.ComponentModel.CancelEventHandler(FormNoteCloseBeforeOriginal);
                 Manufacturing.Forms.MfgNotes5.CloseAfterOriginal += new EventHandler(FormNoteCloseAfterOriginal);
@@ -302,9 +302,9 @@ namespace EnhancedNotes
             doWindowPrintClickBeforeOriginal(sender, e);
         }
 
-        internal void LocalDummyWinPreValidateAfterOriginal(System.Object sender, System.EventArgs e)
+        internal void DisplayExistingRecordValidateAfterOriginal(System.Object sender, System.EventArgs e)
         {
-            doLocalDummyWinPreValidateAfterOriginal(sender, e);
+            doDisplayExistingRecordValidateAfterOriginal(sender, e);
         }
 
         internal void FormNoteCloseBeforeOriginal(System.Object sender, CancelEventArgs e)

@@ -118,10 +118,10 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary
             Microsoft.Dexterity.Bridge.FieldReadOnly<string> __inParam4 = inParam4;
             // The result code starts at 0, so 0 is returned if the script leaves it unchanged.
             Microsoft.Dexterity.Bridge.Field<System.Int32> __outParam5 = 0;
-            bool __retret = this.Invoke(__inParam1, __inParam2, __inParam3, __inParam4, ref __outParam5);
+            bool __result = this.Invoke(__inParam1, __inParam2, __inParam3, __inParam4, ref __outParam5);
             // The Field is converted back to a plain int to fill the out parameter.
             outParam5 = __outParam5;
-            return __retret;
+            return __result;
         }
     }
 }

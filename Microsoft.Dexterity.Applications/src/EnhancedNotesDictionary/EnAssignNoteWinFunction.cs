@@ -113,9 +113,9 @@ namespace Microsoft.Dexterity.Applications.EnhancedNotesDictionary
             Microsoft.Dexterity.Bridge.FieldReadOnly<string> __inParam4 = inParam4;
             // The result code starts at 0 and is copied out after the call returns.
             Microsoft.Dexterity.Bridge.Field<System.Int32> __outParam5 = 0;
-            bool __retret = this.Invoke(__inParam1, __inParam2, __inParam3, __inParam4, ref __outParam5);
+            bool __result = this.Invoke(__inParam1, __inParam2, __inParam3, __inParam4, ref __outParam5);
             outParam5 = __outParam5;
-            return __retret;
+            return __result;
         }
     }
 }

@@ -558,11 +558,11 @@ namespace Microsoft.Dexterity.Applications {
                     Bridge.Field<short> result = 0;
                     args[0] = root.PrimitiveToArgument(result);
                     args[1] = root.PrimitiveToArgument(inParam1);
-                    System.Collections.Generic.Stack<string> outgoing = Script.Invoke(args);
+                    System.Collections.Generic.Stack<string> stack = Script.Invoke(args);
                     if ((result.IsAnchored == false)) {
                         // The single returned value is parsed with FTConverter and narrowed to
                         // short.
-                        result.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, outgoing.Pop())));
+                        result.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, stack.Pop())));
                     }
                     return result;
                 }
@@ -599,9 +599,9 @@ namespace Microsoft.Dexterity.Applications {
                     Bridge.Field<short> result = 0;
                     args[0] = root.PrimitiveToArgument(result);
                     args[1] = root.PrimitiveToArgument(inParam1);
-                    System.Collections.Generic.Stack<string> outgoing = Script.Invoke(args);
+                    System.Collections.Generic.Stack<string> stack = Script.Invoke(args);
                     if ((result.IsAnchored == false)) {
-                        result.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, outgoing.Pop())));
+                        result.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, stack.Pop())));
                     }
                     return result;
                 }
@@ -638,9 +638,9 @@ namespace Microsoft.Dexterity.Applications {
                     Bridge.Field<short> result = 0;
                     args[0] = root.PrimitiveToArgument(result);
                     args[1] = root.PrimitiveToArgument(inParam1);
-                    System.Collections.Generic.Stack<string> outgoing = Script.Invoke(args);
+                    System.Collections.Generic.Stack<string> stack = Script.Invoke(args);
                     if ((result.IsAnchored == false)) {
-                        result.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, outgoing.Pop())));
+                        result.Value = ((short)(Microsoft.Dexterity.Bridge.FTConverter.FromString(Microsoft.Dexterity.Bridge.FieldType.Short, stack.Pop())));
                     }
                     return result;
                 }
